@@ -1,4 +1,5 @@
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 using StringConverter.ViewModels;
 using StringConverter.Models;
 namespace StringConverter.Views
