@@ -18,7 +18,6 @@ namespace StringConverter.Host
     public class Phone : SynchronizationContext, IPlatformServices, ISystemResourcesProvider
     {
         private readonly BlockingCollection<Action> mainLoop = new BlockingCollection<Action>();
-        private readonly int mainThreadId = Environment.CurrentManagedThreadId;
         private int operations;
         private Page shownPage;
 
@@ -57,10 +56,11 @@ namespace StringConverter.Host
 
         /// <summary>
         /// Takes one line: "N" taps item N, "N text" types text into item N, "back" goes back.
-        /// Then lets the app's pending work finish.
+        /// Then lets the app's pending work finish. The calling thread is the main thread.
         /// </summary>
         public void Send(string line)
         {
+            SetSynchronizationContext(this);
             string[] parts = line.Split(new[] { ' ' }, 2);
             List<Element> items = Items();
             if (line == "back")
@@ -187,7 +187,7 @@ namespace StringConverter.Host
             Interlocked.Decrement(ref operations);
         }
 
-        public bool IsInvokeRequired => Environment.CurrentManagedThreadId != mainThreadId;
+        public bool IsInvokeRequired => Current != this;
 
         public void BeginInvokeOnMainThread(Action action) => mainLoop.Add(action);
 
