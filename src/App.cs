@@ -20,6 +20,7 @@ namespace StringConverter
         {
             var tabs = new TabBar();
             tabs.Items.Add(new ShellContent { Title = "Convert", Content = new MainPage() });
+            tabs.Items.Add(new ShellContent { Title = "History", Content = new HistoryPage() });
             Items.Add(tabs);
         }
     }

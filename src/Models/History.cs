@@ -42,10 +42,10 @@ namespace StringConverter.Models
                     case 8: result = Resource.UnicodeDecoder; break;
                     case 15: result = Resource.HtmlDecoder; break;
                     case 16: result = Resource.HtmlEncoder; break;
-                    case 17: result = Resource.Base64Encoder; break;
-                    case 18: result = Resource.Base64Encoder; break;
-                    case 19: result = Resource.Base64Encoder; break;
-                    case 20: result = Resource.Base64Encoder; break;
+                    case 17: result = Resource.MD5Hash; break;
+                    case 18: result = Resource.SHA1Hash; break;
+                    case 19: result = Resource.SHA256Hash; break;
+                    case 20: result = Resource.SHA512Hash; break;
                     case 21: result = Resource.ReverseString; break;
                     case 22: result = Resource.UpperCaseString; break;
                     case 23: result = Resource.LowerCaseString; break;

@@ -19,7 +19,7 @@ namespace StringConverter.ViewModels
 
         public NormalCodeViewModel()
         {
-            ProcessCommand = new Command(Process);
+            ProcessCommand = new Command(async () => await ProcessAsync());
             PasteCommand = new Command(async () => SourceText = await ClipboardService.GetTextAsync());
             CleanCommand = new Command(() => SourceText = string.Empty);
             CopyCommand = new Command(async () => await ClipboardService.SetTextAsync(DestinationText ?? string.Empty));
@@ -78,12 +78,39 @@ namespace StringConverter.ViewModels
             set { SetProperty(ref isError, value); }
         }
 
+        /// <summary>
+        /// A page opened from an earlier entry starts from that entry.
+        /// </summary>
+        public override Task OnLoadAsync()
+        {
+            if (History != null)
+            {
+                SourceText = History.SrcText;
+                DestinationText = History.DesText;
+            }
+            return base.OnLoadAsync();
+        }
+
         protected virtual string Convert(string text)
         {
             return Conversions.Convert(FunctionCode, text);
         }
 
-        protected virtual void Process()
+        /// <summary>
+        /// Writes this page's conversion into its History entry.
+        /// </summary>
+        protected virtual void Record(History history)
+        {
+            history.SrcText = SourceText;
+            history.DesText = DestinationText;
+            history.Method = FunctionCode;
+        }
+
+        /// <summary>
+        /// Converts and keeps the result in History: the page's first conversion adds an entry,
+        /// later ones, or those on a page opened from an entry, update that same entry.
+        /// </summary>
+        protected virtual async Task ProcessAsync()
         {
             try
             {
@@ -95,7 +122,11 @@ namespace StringConverter.ViewModels
                 // Whatever the function can't read is shown as an error, never as a crash.
                 DestinationText = string.Empty;
                 IsError = true;
+                return;
             }
+            History = History ?? new History();
+            Record(History);
+            await Database.SaveAsync(History);
         }
     }
 }

@@ -1,3 +1,6 @@
+using System.Threading.Tasks;
+using StringConverter.Models;
+
 namespace StringConverter.ViewModels
 {
     public class PasswordCodeViewModel : NormalCodeViewModel
@@ -10,20 +13,32 @@ namespace StringConverter.ViewModels
             set { SetProperty(ref password, value); }
         }
 
+        public override Task OnLoadAsync()
+        {
+            if (History != null)
+            {
+                Password = History.Password;
+            }
+            return base.OnLoadAsync();
+        }
+
         protected override string Convert(string text)
         {
             return Services.Conversions.Convert(FunctionCode, text, Password);
         }
 
+        protected override void Record(History history)
+        {
+            base.Record(history);
+            history.Password = Password;
+        }
+
         /// <summary>
         /// Without a password there is no key, so nothing is converted.
         /// </summary>
-        protected override void Process()
+        protected override Task ProcessAsync()
         {
-            if (!string.IsNullOrEmpty(Password))
-            {
-                base.Process();
-            }
+            return string.IsNullOrEmpty(Password) ? Task.CompletedTask : base.ProcessAsync();
         }
     }
 }

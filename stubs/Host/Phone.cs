@@ -96,6 +96,11 @@ namespace StringConverter.Host
                     imageButton.SendClicked();
                     break;
                 case View view:
+                    // A tap on a view without a gesture of its own reaches the nearest view around it that has one.
+                    while (view.GestureRecognizers.Count == 0 && view.Parent is View parent)
+                    {
+                        view = parent;
+                    }
                     foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>())
                     {
                         tap.SendTapped(view);

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Security.Cryptography;
 using StringConverter.Host;
@@ -12,12 +13,12 @@ namespace StringConverter.Tests
     /// <summary>
     /// Each test starts the app on the stand-in phone and taps and types as a user would.
     /// </summary>
-    public class ConversionTests
+    public class AppTests
     {
         private const string Red = "(border #FFFF0000)";
         private readonly Phone phone = new Phone();
 
-        private string[] Lines => phone.Screen.Split('\n', System.StringSplitOptions.RemoveEmptyEntries);
+        private string[] Lines => phone.Screen.Split('\n', StringSplitOptions.RemoveEmptyEntries);
 
         private void Tap(string item)
         {
@@ -157,6 +158,44 @@ namespace StringConverter.Tests
             Assert.Equal("FROM THE CLIPBOARD", ClipboardService.GetText());
             phone.Send("2");
             Assert.EndsWith("]  (border #FFD3D3D3)", Lines[2]);
+        }
+
+        /// <summary>
+        /// Lists the History tab and gives the name shown above the entry whose source is text,
+        /// after checking that it is listed once.
+        /// </summary>
+        private string HistoryName(string text)
+        {
+            Tap("tab History");
+            var lines = Lines.ToList();
+            Assert.Single(lines, line => line.EndsWith("label " + text));
+            return lines[lines.FindIndex(line => line.EndsWith("label " + text)) - 1];
+        }
+
+        [Fact]
+        public void AConversionIsListedAndReopensToBeUpdated()
+        {
+            string first = Guid.NewGuid().ToString(), second = Guid.NewGuid().ToString();
+            string hash = Convert("MD5 Hash", first).Output;
+            Assert.EndsWith("label MD5 Hash", HistoryName(first));
+            Tap("label " + first);
+            Assert.EndsWith("] " + first + " (border #FFD3D3D3)", Lines[2]);
+            Assert.EndsWith("] " + hash, Lines.Last());
+            phone.Send("3 " + second);
+            phone.Send("4");
+            phone.Send("back");
+            Assert.EndsWith("label MD5 Hash", HistoryName(second));
+            Assert.DoesNotContain(Lines, line => line.EndsWith(first));
+        }
+
+        [Fact]
+        public void APasswordEntryReopensWithItsPassword()
+        {
+            string text = Guid.NewGuid().ToString();
+            Convert("DES Encoder", text, "pässword");
+            Assert.EndsWith("label DES Encoder", HistoryName(text));
+            Tap("label " + text);
+            Assert.EndsWith("] pässword", Lines[3]);
         }
     }
 }
