@@ -18,6 +18,12 @@ namespace StringConverter.Tests
         private const string Red = "(border #FFFF0000)";
         private readonly Phone phone = new Phone();
 
+        static AppTests()
+        {
+            // The tests keep their History apart from the user's, in a folder beside them that later runs find again.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", System.IO.Path.Combine(AppContext.BaseDirectory, "data"));
+        }
+
         private string[] Lines => phone.Screen.Split('\n', StringSplitOptions.RemoveEmptyEntries);
 
         private void Tap(string item)

@@ -17,8 +17,8 @@ namespace StringConverter.Services
         /// </summary>
         private static readonly Lazy<Task<SQLiteAsyncConnection>> Connection = new Lazy<Task<SQLiteAsyncConnection>>(async () =>
         {
-            string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            Directory.CreateDirectory(folder);
+            // Create, since the folder may not exist yet, and without it the path comes back empty.
+            string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create);
             var connection = new SQLiteAsyncConnection(Path.Combine(folder, "StringConverter.db3"));
             await connection.CreateTableAsync<History>();
             return connection;
