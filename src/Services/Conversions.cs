@@ -110,8 +110,9 @@ namespace StringConverter.Services
             var result = new List<string>();
             while (elements.MoveNext())
             {
-                result.Insert(0, elements.GetTextElement());
+                result.Add(elements.GetTextElement());
             }
+            result.Reverse();
             return string.Concat(result);
         }
 
