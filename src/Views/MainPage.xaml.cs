@@ -18,8 +18,7 @@ namespace StringConverter.Views
             InitializeComponent();
             // Navigation is set before BindingContext, so bindings never see a model without
             // navigation.
-            var model = new MainViewModel() { Navigation = this.Navigation };
-            BindingContext = model;
+            BindingContext = new MainViewModel { Navigation = Navigation };
         }
 
         private void InitializeComponent()
